@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace PluginLibrary
+{
+    public class Mimic : Form
+    {
+    }
+}
