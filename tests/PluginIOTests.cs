@@ -38,4 +38,11 @@ public class PluginIOTests
         io.Call("Mimic_Click", null, EventArgs.Empty);
         Assert.Equal(open + 2, Application.OpenForms.Count);
     }
+
+    [Fact]
+    public void HoverTextShowsEnable()
+    {
+        Assert.Equal("Plugin IO\n-> Enable=False\n", new IO(false).Call("HoverText"));
+        Assert.Equal("Plugin IO\n-> Enable=True\n", new IO(true).Call("HoverText"));
+    }
 }
