@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
 using PluginLibrary;
 
 namespace PluginLibrary
@@ -67,9 +66,9 @@ namespace PluginLibrary
         #endregion
 
         #region 释放资源
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 this.fm();
             }
