@@ -18,7 +18,7 @@ namespace PluginLibrary
         }
 
         #region For Dispose() Default Coding
-        private void fm()
+        private void DisposeManaged()
         {
         }
         #endregion
@@ -70,7 +70,7 @@ namespace PluginLibrary
         {
             if (disposing)
             {
-                this.fm();
+                this.DisposeManaged();
             }
         }
         public override sealed void Dispose()
