@@ -49,10 +49,7 @@ namespace PluginLibrary
         #region 自定义函数
         protected string HoverText()
         {
-            string text;
-            text = "Plugin IO\n-> Enable=" + this.Enable + "\n";
-
-            return text;
+            return "Plugin IO\n-> Enable=" + this.Enable + "\n";
         }
         #endregion
 
